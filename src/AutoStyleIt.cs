@@ -227,6 +227,23 @@ namespace LorriFen.Office.PowerPoint
             }
             #endregion
 
+            #region DuplicateAndStyleCurrentSlide(Application app, Slide currentSlide, Color selectedColor, Color normalColor, bool skipTitle)
+            /// <summary>
+            /// This method styles the current slide with its first paragraph selected, and returns the Duplicate Slides
+            /// </summary>
+            private List<SlideRange> DuplicateAndStyleCurrentSlide(Microsoft.Office.Interop.PowerPoint.Application app, Slide currentSlide, Color selectedColor, Color normalColor, bool skipTitle)
+            {
+                // get the paragraphs of the current slide
+                Microsoft.Office.Core.TextRange2 paragraphs = GetParagraphs(currentSlide, skipTitle);
+
+                // style the current slide with the first paragraph selected
+                StyleParagraphs(app, paragraphs, 0, selectedColor, normalColor);
+
+                // return one duplicate for each other paragraph
+                return DuplicateSlides(paragraphs, currentSlide);
+            }
+            #endregion
+
             #region DuplicateSlides(TextRange2 paragraphs, Slide slideToDuplicate)
             /// <summary>
             /// This method returns the Duplicate Slides
@@ -262,6 +279,37 @@ namespace LorriFen.Office.PowerPoint
 
                 // return value
                 return duplicateSlides;
+            }
+            #endregion
+
+            #region GetParagraphs(Slide slide, bool skipTitle)
+            /// <summary>
+            /// This method returns the Paragraphs of the first shape with text, passing over the title if skipTitle is true
+            /// </summary>
+            private Microsoft.Office.Core.TextRange2 GetParagraphs(Slide slide, bool skipTitle)
+            {
+                // initial value
+                Microsoft.Office.Core.TextRange2 paragraphs = null;
+
+                // Iterate the collection of Shape objects
+                foreach (Shape shape in slide.Shapes)
+                {
+                    // set this flag
+                    bool isTitle = ((slide.Shapes.HasTitle == MsoTriState.msoTrue) && (shape == slide.Shapes.Title));
+
+                    // if this shape has text and is not a title to skip
+                    if ((shape.HasTextFrame == MsoTriState.msoTrue) && (!skipTitle || !isTitle))
+                    {
+                        // set the return value
+                        paragraphs = shape.TextFrame2.TextRange.Paragraphs;
+
+                        // only the first shape is styled
+                        break;
+                    }
+                }
+
+                // return value
+                return paragraphs;
             }
             #endregion
 
@@ -330,6 +378,20 @@ namespace LorriFen.Office.PowerPoint
                         this.SelectParagraph(app, paragraph, selected, selectedColor, normalColor);
                     } //// end foreach TextRange2 object
                 }
+            }
+            #endregion
+
+            #region StyleSlide(Application app, Slide slide, int selectedParagraphIndex, Color selectedColor, Color normalColor, bool skipTitle)
+            /// <summary>
+            /// This method styles the Slide with the paragraph at selectedParagraphIndex selected
+            /// </summary>
+            private void StyleSlide(Microsoft.Office.Interop.PowerPoint.Application app, Slide slide, int selectedParagraphIndex, Color selectedColor, Color normalColor, bool skipTitle)
+            {
+                // get the paragraphs of this slide
+                Microsoft.Office.Core.TextRange2 paragraphs = GetParagraphs(slide, skipTitle);
+
+                // style them with this paragraph selected
+                StyleParagraphs(app, paragraphs, selectedParagraphIndex, selectedColor, normalColor);
             }
             #endregion
 
