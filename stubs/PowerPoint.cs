@@ -202,11 +202,7 @@ namespace Microsoft.Office.Core
             paragraphs = new List<TextRange2> { this };
         }
 
-        internal TextRange2(List<TextRange2> paragraphs)
-        {
-            this.paragraphs = paragraphs;
-            Text = string.Join("\r", paragraphs.Select(paragraph => paragraph.Text));
-        }
+        internal TextRange2(List<TextRange2> paragraphs) { this.paragraphs = paragraphs; }
 
         internal int Rgb { get; set; }
         internal Slide Slide { get; set; }
