@@ -2,7 +2,6 @@ using LorriFen.Office.Controls;
 using LorriFen.Office.PowerPoint;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
-using System;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
 using System.Drawing;
