@@ -91,6 +91,9 @@ namespace LorriFen.Office.PowerPoint
                 int originalSlideIndex = -1; 
                 int duplicateCount = 0;
 
+                // set once the style has been applied
+                bool completed = false;
+
                 // reference this instance of PowerPoint
                 Microsoft.Office.Interop.PowerPoint.Application app = null;
                 
@@ -165,6 +168,9 @@ namespace LorriFen.Office.PowerPoint
                                     // Finally, start back on the first slide
                                     app.ActiveWindow.View.GotoSlide(originalSlideIndex );
                                 }
+
+                                // the style has been applied
+                                completed = true;
                             }
                         }
                         else
@@ -197,8 +203,8 @@ namespace LorriFen.Office.PowerPoint
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 
                 
-                    // Show the user the process has completed
-                    MessageBoxHelper.ShowMessage("'Auto Style' has completed successfully.",
+                    // Show the user the process has completed, if it has
+                    if (completed) MessageBoxHelper.ShowMessage("'Auto Style' has completed successfully.",
                                 "Auto Style It Complete", System.Windows.Forms.MessageBoxButtons.OK,
                                 System.Windows.Forms.MessageBoxIcon.Warning); 
                 }

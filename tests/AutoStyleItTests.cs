@@ -93,11 +93,11 @@ public class AutoStyleItTests
     }
 
     [Fact]
-    public void AViewOtherThanSlideOrNormalIsRefusedAndNothingChanges()
+    public void AViewOtherThanSlideOrNormalIsRefusedNotReportedCompleteAndNothingChanges()
     {
         AutoStyleIt addIn = Start();
         app.ActiveWindow.ViewType = PpViewType.ppViewSlideSorter;
-        Assert.Equal(new[] { "Selected Slide Required", Complete }, PressAutoStyleIt(addIn));
+        Assert.Equal(new[] { "Selected Slide Required" }, PressAutoStyleIt(addIn));
         Assert.Equal(new[] { new[] { 0, 0, 0, 0 } }, Colors());
     }
 
@@ -122,10 +122,10 @@ public class AutoStyleItTests
     }
 
     [Fact]
-    public void AnErrorIsShownAndStillEndsTheRun()
+    public void AnErrorIsShownAndNotReportedComplete()
     {
         AutoStyleIt addIn = Start(withPowerPoint: false);
-        Assert.Equal(new[] { "Auto Style It Error", Complete }, PressAutoStyleIt(addIn));
+        Assert.Equal(new[] { "Auto Style It Error" }, PressAutoStyleIt(addIn));
         Assert.Equal(new[] { new[] { 0, 0, 0, 0 } }, Colors());
     }
 }
