@@ -56,7 +56,7 @@ namespace LorriFen.Office.PowerPoint
                     this.AutoStyleItControl = new AutoStyleItControl();
 
                     // Hook the Host Control up to this AddIn
-                    this.AutoStyleItControl.AutoStyleItHost = (IAutoStyleItHost) this;
+                    this.AutoStyleItControl.AutoStyleItHost = this;
                 
                     // Create a task pane with the Auto Style It control.
                     this.AutoStyleItTaskPane = CustomTaskPanes.Add(this.AutoStyleItControl, "Auto Style It 1.0.0");
