@@ -17,7 +17,7 @@ namespace LorriFen.Office.PowerPoint
     {
         #region Methods
 
-            #region InternalStartup(
+            #region InternalStartup()
             /// <summary>
             /// Internal Startup
             /// </summary>
@@ -323,10 +323,10 @@ namespace LorriFen.Office.PowerPoint
             /// <summary>
             /// This method returns the Invert Color
             /// </summary>
-            private Color InvertColor(Color ColorToInvert)
+            private Color InvertColor(Color colorToInvert)
             {
                 // return value
-                 Color returnValue = Color.FromArgb(ColorToInvert.ToArgb() ^ 0xffffff);
+                 Color returnValue = Color.FromArgb(colorToInvert.ToArgb() ^ 0xffffff);
 
 
                 // return value
